@@ -220,7 +220,7 @@ namespace ImageTuner
 				MessageBox.Show("計算エラー..");
 			}
 			// The table is offset by one on both axes: entry k holds the curve at x=k+1, clamped
-			// to 1..1024, and the RGB lookups subtract 1 so results land in 0..1023.
+			// to 1..1024, and the lookups subtract 1 so results land in 0..1023.
 			for(int i = 1; i <= v.Length; i++){
 				v[i-1] = (int)(sc.gety(i) + 0.5);
 				if(v[i-1] < 1){
@@ -272,7 +272,7 @@ namespace ImageTuner
 				PixelData10.getYCrCb(this.reference.getpixdata(i),
 						ref y, ref cr, ref cb);
 				PixelData10.setYCrCb(ref this.pixdata[i],
-						v[0][y], v[1][cr], v[1][cb]);
+						v[0][y] - 1, v[1][cr] - 1, v[1][cb] - 1);
 			}
 		}
 

@@ -116,8 +116,8 @@ namespace ImageTuner
 
 		public static void setYCrCb(ref uint pix, int Y, int Cr, int Cb)
 		{
-			int b = Y + (177 * Cb - 90024) / 100;
-			int g = Y + (-71 * Cr - 34 * Cb + 54219) / 100;
+			int b = Y + (177 * Cb - 90536) / 100;
+			int g = Y + (-71 * Cr - 34 * Cb + 53708) / 100;
 			int r = Y + (140 * Cr - 71610) / 100;
 			rangecheck(ref b);
 			rangecheck(ref g);
