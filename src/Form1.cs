@@ -47,7 +47,7 @@ namespace ImageTuner
 				case ".png": format = ImageFormat.Png; break;
 				case ".jpg": case ".jpeg": format = ImageFormat.Jpeg; break;
 			}
-			this.pictureBox1.Image.Save(filename, format);
+			this.bmp.Save(filename, format);
 		}
 
 		//作業用データを表示する。executeなら基準データにもする

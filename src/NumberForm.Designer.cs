@@ -41,8 +41,7 @@ namespace ImageTuner
 			// NumberForm
 			// 
 			this.AcceptButton = this.buttonOK;
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.CancelButton = this.buttonCancel;
 			this.ClientSize = new System.Drawing.Size(172, 47);
 			this.Controls.Add(this.buttonOK);
