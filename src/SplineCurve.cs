@@ -139,8 +139,9 @@ namespace ImageTuner
             }
             for (int i = 0; i < length; i++)
             {
-                // Moves to the next segment once the level passes that segment's right knot.
-                if (i > x[j + 1])
+                // Moves to the next segment once the level passes that segment's right knot; past
+                // the last knot the last segment goes on.
+                if (i > x[j + 1] && j + 2 < n)
                 {
                     j++;
                     if (j == ans1.Length)

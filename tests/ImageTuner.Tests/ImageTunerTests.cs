@@ -68,6 +68,10 @@ namespace ImageTuner.Tests
 			//3本ならRだけ。プレビューは基準を変えない
 			f.tonecurveExecute(p, pcount, true);
 			assertColor(Color.FromArgb(235, 100, 255), f.bmp, 1, 1);
+			//最後の制御点が半端でも表の端まで引ける
+			SplineCurve sc = new SplineCurve();
+			sc.calc(new DoublePoint[]{new DoublePoint(0, 0), new DoublePoint(255.5, 255.5)}, 2);
+			Assert.Equal(256, sc.gety(256), 6);
 		}
 
 		[Fact]
