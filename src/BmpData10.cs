@@ -54,7 +54,7 @@ namespace ImageTuner
 
 		//Bitmapからピクセルデータを読み込み、
 		//ピクセルデータからBitmapを生成する。
-		unsafe private void readAndWrite(int mode, Bitmap bmp)
+		unsafe private void readAndWrite(rwmode mode, Bitmap bmp)
 		{
 			this.width = bmp.Width;
 			this.height = bmp.Height;
@@ -72,11 +72,10 @@ namespace ImageTuner
 			int totalPixels = (this.stride / 4) * this.height;
 
 			//ビットマップデータの先頭
-			void* Scan0 = (void*)bmpData.Scan0;
-			uint* pBmp = (uint*)Scan0;
+			uint* pBmp = (uint*)bmpData.Scan0;
 
 			//ピクセルデータを10ビットにして読み込む
-			if (mode == 0){
+			if (mode == rwmode.readFromBmp){
 				Array.Resize(ref this.pixdata, totalPixels);
 				for(int i = 0; i < totalPixels; i++){
 					// The count includes stride padding, so pixdata.Length is (stride/4)*height
@@ -98,12 +97,12 @@ namespace ImageTuner
 		}
 		public void init(Bitmap bmp)
 		{
-			this.readAndWrite(0, bmp);
+			this.readAndWrite(rwmode.readFromBmp, bmp);
 		}
 
 		public void writeToBmp(ref Bitmap bmp)
 		{
-			this.readAndWrite(1, bmp);
+			this.readAndWrite(rwmode.writeToBmp, bmp);
 		}
 
 		private enum rwmode{
