@@ -494,8 +494,6 @@ namespace ImageTuner
 		/// </summary>
 		public void rotate10(ref Bitmap bmp, BmpData10 source, int dir)
 		{
-			const int ROTATE_R = 0;
-
 			int wid = bmp.Width;
 			int hei = bmp.Height;
 			//Bitmapの排他ロック（書き込み）
@@ -516,7 +514,7 @@ namespace ImageTuner
 			Progress pr = new Progress(hei);
 			pr.Show();
 
-			if(dir == ROTATE_R){
+			if(dir == (int)direction.R){
 				for(int y = 0; y < bmp.Height; y++){
 					for(int x = 0; x < bmp.Width; x++){
 						// Clockwise: output (x,y) takes source (y, W-1-x), where the output width
@@ -546,12 +544,12 @@ namespace ImageTuner
 
 		public void rotateR(ref Bitmap bmp, BmpData10 source)
 		{
-			this.rotate10(ref bmp, source, 0);
+			this.rotate10(ref bmp, source, (int)direction.R);
 		}
 
 		public void rotateL(ref Bitmap bmp, BmpData10 source)
 		{
-			this.rotate10(ref bmp, source, 1);
+			this.rotate10(ref bmp, source, (int)direction.L);
 		}
 	}
 }
