@@ -346,9 +346,9 @@ namespace ImageTuner
 				}
 			}
 
-			int v;
-			int w;
-			int x;
+			int r;
+			int g;
+			int b;
 
 			Progress pr = new Progress(this.height);
 			pr.Show();
@@ -357,28 +357,28 @@ namespace ImageTuner
 				pr.set(k);
 
 				for(int l = 0; l < this.width; l++){
-					v = 0;
-					w = 0;
-					x = 0;
+					r = 0;
+					g = 0;
+					b = 0;
 					// Neighbours come from reference through safeGetPixdata, so edges repeat the
 					// border and results never feed into later pixels while reference is a
 					// separate instance. The first matrix index is the horizontal offset.
 					for(i = -1; i <= 1; i++){
 						for(j = -1; j <= 1; j++){
 							uint p = reference.safeGetPixdata(l + j, k + i);
-							v += (int)(PixelData10.getR(p) * m[j+1,i+1]);
-							w += (int)(PixelData10.getG(p) * m[j+1,i+1]);
-							x += (int)(PixelData10.getB(p) * m[j+1,i+1]);
+							r += (int)(PixelData10.getR(p) * m[j+1,i+1]);
+							g += (int)(PixelData10.getG(p) * m[j+1,i+1]);
+							b += (int)(PixelData10.getB(p) * m[j+1,i+1]);
 						}
 					}
-					v = v / (int)(div * 100);
-					w = w / (int)(div * 100);
-					x = x / (int)(div * 100);
-					this.rangecheck(ref v);
-					this.rangecheck(ref w);
-					this.rangecheck(ref x);
+					r = r / (int)(div * 100);
+					g = g / (int)(div * 100);
+					b = b / (int)(div * 100);
+					this.rangecheck(ref r);
+					this.rangecheck(ref g);
+					this.rangecheck(ref b);
 					PixelData10.init(ref this.pixdata[this.stride / 4 * k + l],
-						v, w, x);
+						r, g, b);
 				}
 			}
 
